@@ -135,6 +135,7 @@ namespace BitmapImageTool
         {
             if (toTextIsEmpty) return;
 
+            toTextImage.Image = ToTextImages[0];
             toTextOut.Text = ImagesToText(!RawMode);
         }
 

@@ -75,12 +75,14 @@ namespace BitmapImageTool.Tests
         }
 
         [Fact]
-        public void ToText_OneImage_GivesCodeWithInvertAndVerticalMode()
+        public void ToText_OneImage_IsShownAndGivesCodeWithInvertAndVerticalMode()
         {
             using (var form = Open())
             {
                 var output = Find<TextBox>(form, "toTextOut");
-                Choose(form, Picture("pic", 3, 2, new Point(0, 0), new Point(1, 1)));
+                var pic = Picture("pic", 3, 2, new Point(0, 0), new Point(1, 1));
+                Choose(form, pic);
+                Assert.Same(pic, Find<PictureBox>(form, "toTextImage").Image);
                 Assert.Equal("/* 3x8 image \"pic\" */\r\n" +
                     "static const uint8_t PROGMEM image_pic[] = {\r\n" +
                     "    0x01,0x02,0x00\r\n" +
