@@ -257,6 +257,22 @@ namespace BitmapImageTool.Tests
         }
 
         [Fact]
+        public void MakeExampleProject_FindsTheTemplateBesideTheProgram_WithDataAtFileScopeAndCodeInMain()
+        {
+            var folder = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(global::BitmapImageTool.BitmapImageTool).Assembly.CodeBase).LocalPath), "WinAVR Files");
+            var demoFile = Path.Combine(folder, "Demo.cpp");
+            Assert.Contains(demoFile, Directory.GetFiles(folder));
+
+            var demo = File.ReadAllText(demoFile);
+            var data = demo.IndexOf("//XXX PASTE IMAGE DATA HERE XXX");
+            var main = demo.IndexOf("int main(void)");
+            var vfdSetUp = demo.IndexOf("vfd.init();");
+            var code = demo.IndexOf("//XXX PASTE IMAGE CODE HERE XXX");
+            Assert.True(data >= 0 && data < demo.IndexOf("Noritake_VFD_GUU100 vfd;"));
+            Assert.True(data < main && main < vfdSetUp && vfdSetUp < code);
+        }
+
+        [Fact]
         public void CtrlA_SelectsAllInBothTextBoxes()
         {
             using (var form = Open())
