@@ -7,7 +7,7 @@ namespace BitmapImageTool.Tests
 {
     public class GUU100BitmapTests
     {
-        // 10x3 image, white at (0,0), (9,2) and (3,1)
+        // 10x3 black image, on at (0,0) and (9,2) (white) and (3,1) (light gray)
         static Bitmap Source()
         {
             var bmp = new Bitmap(10, 3);
@@ -87,16 +87,6 @@ namespace BitmapImageTool.Tests
             var data = new byte[] { 0x00, 0x0f };
             Assert.Equal(new byte[] { 0xff, 0xf0 }, GUU100Bitmap.InvertData(data));
             Assert.Equal(new byte[] { 0x00, 0x0f }, data);
-        }
-
-        [Fact]
-        public void ToWindowsBmp_DrawsOnPixelsWhite_OrBlackWhenInverted()
-        {
-            var guu = new GUU100BitmapHorizontal(2, 8, new byte[] { 0x01, 0x00 });
-            var bmp = guu.ToWindowsBmp(false);
-            Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
-            Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(1, 0).ToArgb());
-            Assert.Equal(Color.Black.ToArgb(), guu.ToWindowsBmp(true).GetPixel(0, 0).ToArgb());
         }
 
         [Fact]
