@@ -158,10 +158,17 @@ namespace BitmapImageTool
 
                 foreach (var fname in diag.FileNames)
                 {
-                    using (var img = Image.FromFile(fname)) {
-                        Bitmap bmp = new Bitmap(img);
-                        bmp.Tag = Path.GetFileNameWithoutExtension(fname);
-                        ToTextImages.Add(bmp);
+                    try
+                    {
+                        using (var img = Image.FromFile(fname)) {
+                            Bitmap bmp = new Bitmap(img);
+                            bmp.Tag = Path.GetFileNameWithoutExtension(fname);
+                            ToTextImages.Add(bmp);
+                        }
+                    }
+                    catch (OutOfMemoryException)
+                    {
+                        MessageBox.Show("Could not open " + fname + ". It may not be an image.");
                     }
                 }
 
@@ -418,7 +425,7 @@ namespace BitmapImageTool
             diag.Filter = "Bitmap (*.bmp)|*.bmp|All Files (*.*)|*.*";
             if (diag.ShowDialog() == DialogResult.OK)
             {
-                fromTextImage.Image.Save(diag.FileName);
+                fromTextImage.Image.Save(diag.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
             }
         }
         void fromTextData_TextChanged(object sender, EventArgs e)

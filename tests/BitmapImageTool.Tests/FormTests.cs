@@ -187,7 +187,7 @@ namespace BitmapImageTool.Tests
 
                 // Save Image saves what the box shows
                 var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bmp");
-                picture.Image.Save(file);
+                picture.Image.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
                 using (var saved = new Bitmap(file))
                 {
                     Assert.Equal(HorizontalData(picture.Image), HorizontalData(saved));
