@@ -36,13 +36,13 @@ namespace VelteTro
         public virtual Bitmap ToWindowsBmp(bool invert)
         {
             var bmp = new Bitmap(Width, Height);
-            var c1 = invert ? Color.Black : Color.White;
-            var c2 = invert ? Color.White : Color.Black;
+            var onColor = invert ? Color.Black : Color.White;
+            var offColor = invert ? Color.White : Color.Black;
             for (int ypos = 0; ypos < Height; ypos++)
             {
                 for (int xpos = 0; xpos < Width; xpos++)
                 {
-                    bmp.SetPixel(xpos, ypos, GetPixel(xpos, ypos) ? c1 : c2);
+                    bmp.SetPixel(xpos, ypos, GetPixel(xpos, ypos) ? onColor : offColor);
                 }
             }
 

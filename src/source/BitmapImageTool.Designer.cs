@@ -473,7 +473,7 @@ namespace BitmapImageTool
             this.fromTextDependentAxis.Name = "fromTextDependentAxis";
             this.fromTextDependentAxis.Size = new System.Drawing.Size(40, 21);
             this.fromTextDependentAxis.TabIndex = 78;
-            this.fromTextDependentAxis.SelectedIndexChanged += new System.EventHandler(this.fromTextHeight_SelectedIndexChanged);
+            this.fromTextDependentAxis.SelectedIndexChanged += new System.EventHandler(this.fromTextDependentAxis_SelectedIndexChanged);
 
             //
             // fromTextImage

@@ -223,8 +223,8 @@ namespace BitmapImageTool
             {
                 // Copy files
                 string demoFile = "";
-                string dataPatternMouth = "//XXX PASTE IMAGE DATA HERE XXX";
-                string dataPatternExpr = "//XXX PASTE IMAGE CODE HERE XXX";
+                string imageDataPattern = "//XXX PASTE IMAGE DATA HERE XXX";
+                string imageCodePattern = "//XXX PASTE IMAGE CODE HERE XXX";
                 string[] source = Directory.GetFiles("WinAVR Files");
                 foreach (var file in source)
                 {
@@ -287,14 +287,14 @@ namespace BitmapImageTool
                     return;
                 }
                 
-                if (demoFile.IndexOf(dataPatternMouth) < 0)
+                if (demoFile.IndexOf(imageDataPattern) < 0)
                 {
-                    MessageBox.Show("Demo.cpp must contain \"" + dataPatternExpr + "\" where the code should be pasted. " +
+                    MessageBox.Show("Demo.cpp must contain \"" + imageCodePattern + "\" where the code should be pasted. " +
                         "This application may need to be reinstalled.");
                     return;
                 }
 
-                demoFile = demoFile.Replace(dataPatternMouth, toTextOut.Text).Replace(dataPatternExpr, ToTextDisplayCode());
+                demoFile = demoFile.Replace(imageDataPattern, toTextOut.Text).Replace(imageCodePattern, ToTextDisplayCode());
 
                 try { File.WriteAllText(Path.Combine(diag.SelectedPath, "Demo.cpp"), demoFile); }
                 catch (PathTooLongException)
@@ -436,7 +436,7 @@ namespace BitmapImageTool
         {
             UpdateFromText();
         }
-        void fromTextHeight_SelectedIndexChanged(object sender, EventArgs e)
+        void fromTextDependentAxis_SelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateFromText();
         }
