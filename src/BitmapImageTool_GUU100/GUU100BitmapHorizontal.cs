@@ -95,8 +95,7 @@ namespace VelteTro
                         (GetWindowsBmpPixel(src, xpos, ypos + 5) ? 0x20 : 0) +
                         (GetWindowsBmpPixel(src, xpos, ypos + 6) ? 0x40 : 0) +
                         (GetWindowsBmpPixel(src, xpos, ypos + 7) ? 0x80 : 0);
-                    var b = (byte)(byteValue ^ invertByte);
-                    result[ptr++] = b;
+                    result[ptr++] = (byte)(byteValue ^ invertByte);
                 }
             }
 

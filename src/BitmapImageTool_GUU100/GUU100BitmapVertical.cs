@@ -93,8 +93,7 @@ namespace VelteTro
                         (GetWindowsBmpPixel(src, xpos + 2, ypos) ? 0x20 : 0) +
                         (GetWindowsBmpPixel(src, xpos + 1, ypos) ? 0x40 : 0) +
                         (GetWindowsBmpPixel(src, xpos, ypos) ? 0x80 : 0);
-                    var b = (byte)(byteValue ^ invertByte);
-                    result[ptr++] = b;
+                    result[ptr++] = (byte)(byteValue ^ invertByte);
                 }
             }
 

@@ -511,8 +511,6 @@ namespace BitmapImageTool
 
             if (width <= 0 || height <= 0) return;
 
-            Bitmap bitmap = new Bitmap(width, height);
-
             VelteTro.GUU100Bitmap guu;
             try
             {
@@ -527,7 +525,7 @@ namespace BitmapImageTool
                 return;
             }
 
-            bitmap = guu.ToWindowsBmp(fromTextInvert.Checked);
+            Bitmap bitmap = guu.ToWindowsBmp(fromTextInvert.Checked);
 
             if (fromTextImage.Image != null)
             {
